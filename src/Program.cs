@@ -38,7 +38,7 @@ namespace SmartSerial
             }
         }
 
-        public static void SerializeDataToFile(object ObjectToSerialize, string FilePath, bool UseEncryption)
+        public static void SerializeDataToFile(object ObjectToSerialize, string FilePath, bool UseEncryption = false)
         {
             try
             {
@@ -76,7 +76,7 @@ namespace SmartSerial
             }
         }
 
-        public static T DeserializeDataFromFile<T>(string FilePath, bool UseEncryption) 
+        public static T DeserializeDataFromFile<T>(string FilePath, bool UseEncryption = false) 
         {
             T Result;
 

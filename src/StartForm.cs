@@ -105,9 +105,9 @@ namespace SmartSerial
             //Update control status
             UpdateConnectionControls();
 
-            //Update text box with previous text
+            //Show the history file, which already holds the lines written above, once
             var previousSerialHistory = File.ReadAllText(Program.SerialHistoryFile);
-            SerialDataTextBox.MaskBox.AppendText(previousSerialHistory);
+            SerialDataTextBox.Text = previousSerialHistory;
 
             ProgramInfoHyperlink.Text = Program.ProgramConfiguration.GetProgramInfoString();
 
@@ -164,6 +164,7 @@ namespace SmartSerial
                 {
                     // Overwrites an existing file at the chosen path.
                     File.Copy(Program.SerialHistoryFile, fileInfo.FullName, true);
+                    Process.Start(fileInfo.DirectoryName!);
                     var msg = new XtraMessageBoxArgs
                     {
                         Caption = "Serial Data",

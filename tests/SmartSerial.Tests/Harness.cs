@@ -1,0 +1,185 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SmartSerial.Classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SmartSerial.Tests
+{
+    /// <summary>
+    /// An app-data folder of the test's own, set into Program's fields the way Program names its files.
+    /// </summary>
+    internal sealed class AppDataFolder : IDisposable
+    {
+        public AppDataFolder()
+        {
+            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SmartSerialTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path);
+            Program.LocalAppDataPath = Path;
+            Program.ProgramConfigurationFile = Path + "\\Program.config";
+            Program.PersistenceDirectoryPath = Path + "\\Persistence";
+            Program.SerialHistoryFile = Path + "\\SerialHistory.txt";
+            Program.SerialCommandsFile = Path + "\\Default.SerialCommands";
+            Program.SerialConfigurationFile = Path + "\\Default.SerialConfig";
+            Program.ProgramConfiguration = new ProgramConfiguration();
+            Program.SerialConfiguration = new SerialConfiguration();
+        }
+
+        public string Path { get; }
+
+        public string this[string name] => System.IO.Path.Combine(Path, name);
+
+        public void Dispose()
+        {
+            if (Directory.Exists(Path)) Directory.Delete(Path, true);
+        }
+    }
+
+    /// <summary>
+    /// Runs the program's forms on a UI thread of their own, as Program.Main does, and lets a test act
+    /// on them as a user would.
+    /// </summary>
+    internal sealed class Ui : IDisposable
+    {
+        private static readonly Mutex programMutex = (Mutex) typeof(Program).GetField("mutex", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        private readonly Thread thread;
+
+        private Ui(ThreadStart run)
+        {
+            thread = new Thread(run) {IsBackground = true};
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public StartForm Form { get; private set; }
+        public bool HasEnded => thread.Join(0);
+
+        /// <summary>StartForm as Program.Main creates and runs it.</summary>
+        public static Ui Start() => new Ui(() => Application.Run(new StartForm())).WaitForStartForm();
+
+        /// <summary>Program.Main itself, with these arguments; the mutex it takes is given back when it ends.</summary>
+        public static Ui Main(params string[] args)
+        {
+            var main = typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+            return new Ui(() =>
+            {
+                main.Invoke(null, new object[] {args});
+                try
+                {
+                    programMutex.ReleaseMutex();
+                }
+                catch (ApplicationException)
+                {
+                    // Main did not get the mutex.
+                }
+            });
+        }
+
+        public static Mutex ProgramMutex => programMutex;
+
+        public Ui WaitForStartForm()
+        {
+            Form = WaitFor<StartForm>();
+            Invoke(() => { });
+            return this;
+        }
+
+        public static T WaitFor<T>(Func<T, bool> match = null, int seconds = 20) where T : Form
+        {
+            var stopwatch = Stopwatch.StartNew();
+            while (stopwatch.Elapsed.TotalSeconds < seconds)
+            {
+                var form = OpenForms<T>().FirstOrDefault(x => x.IsHandleCreated && (match == null || match(x)));
+                if (form != null) return form;
+                Thread.Sleep(50);
+            }
+
+            throw new TimeoutException("No " + typeof(T).Name + " opened");
+        }
+
+        public static T[] OpenForms<T>() where T : Form
+        {
+            try
+            {
+                return Application.OpenForms.OfType<T>().ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+                return new T[0];
+            }
+        }
+
+        public static void WaitUntil(Func<bool> condition, int seconds = 20)
+        {
+            var stopwatch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (stopwatch.Elapsed.TotalSeconds > seconds) throw new TimeoutException("The condition never held");
+                Thread.Sleep(50);
+            }
+        }
+
+        public T Invoke<T>(Func<T> func) => (T) Form.Invoke(func);
+        public void Invoke(Action action) => Form.Invoke(action);
+        public void Post(Action action) => Form.BeginInvoke(action);
+
+        public static T Find<T>(Control parent, string name) where T : Control => (T) parent.Controls.Find(name, true).Single();
+        public T Find<T>(string name) where T : Control => Find<T>(Form, name);
+
+        public string Title => Invoke(() => Form.Text);
+        public string DataWindow => Invoke(() => Find<Control>("SerialDataTextBox").Text);
+        public SerialCommand[] HistoryList => Invoke(() => Find<ListBox>("RecentCommandsListBox").Items.Cast<SerialCommand>().ToArray());
+
+        /// <summary>Raises a control's event the way Windows Forms does, through its protected On... method.</summary>
+        public static void Raise(Control control, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] {e.GetType()}, null).Invoke(control, new object[] {e});
+
+        /// <summary>Holds or lets go of Shift and Ctrl in Mono's keyboard state, which Control.ModifierKeys reads.</summary>
+        public static void HoldKeys(Keys keys)
+        {
+            var x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+            var keyboard = x11.GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            var keyStates = (byte[]) keyboard.GetType().GetField("key_state_table", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(keyboard);
+            keyStates[0x10] = (byte) ((keys & Keys.Shift) != 0 ? 0x80 : 0);
+            keyStates[0x11] = (byte) ((keys & Keys.Control) != 0 ? 0x80 : 0);
+        }
+
+        /// <summary>The text of the modal box with this caption, which closes by itself after 5 s.</summary>
+        public static string ReadMessageBox(string caption)
+        {
+            var box = WaitFor<Form>(x => x.Text == caption);
+            var text = (string) box.Invoke((Func<string>) (() => AllText(box)));
+            WaitUntil(() => !OpenForms<Form>().Contains(box), 10);
+            return text;
+        }
+
+        public static string AllText(Control control) => control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(AllText));
+
+        public void Close()
+        {
+            if (!Form.IsDisposed) Invoke(() => Form.Close());
+            Assert.True(thread.Join(TimeSpan.FromSeconds(20)), "The UI thread did not end: " + string.Join(", ", OpenForms<Form>().Select(x => x.Text)));
+        }
+
+        public void Dispose()
+        {
+            HoldKeys(Keys.None);
+            try
+            {
+                if (Form != null && !Form.IsDisposed) Invoke(() => Form.Close());
+            }
+            catch (Exception)
+            {
+                // Already closed.
+            }
+
+            thread.Join(TimeSpan.FromSeconds(20));
+        }
+    }
+}
