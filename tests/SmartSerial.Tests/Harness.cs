@@ -182,4 +182,29 @@ namespace SmartSerial.Tests
             thread.Join(TimeSpan.FromSeconds(20));
         }
     }
+
+    /// <summary>
+    /// A serial device of the test's own, as stubs/serial-device.sh makes it: a pty linked as
+    /// /dev/ttyUSB&lt;number&gt; that echoes what it is sent. Dispose unplugs it.
+    /// </summary>
+    internal sealed class SerialDevice : IDisposable
+    {
+        private readonly Process socat;
+
+        public SerialDevice(int number)
+        {
+            Name = "/dev/ttyUSB" + number;
+            socat = Process.Start(new ProcessStartInfo("socat", $"PTY,link={Name},raw,echo=0 EXEC:cat,pty,raw,echo=0") {UseShellExecute = false});
+            Ui.WaitUntil(() => File.Exists(Name));
+        }
+
+        public string Name { get; }
+
+        public void Dispose()
+        {
+            if (!socat.HasExited) Process.Start("kill", socat.Id.ToString()).WaitForExit();
+            socat.WaitForExit(5000);
+            Ui.WaitUntil(() => !File.Exists(Name));
+        }
+    }
 }
