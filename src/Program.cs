@@ -99,6 +99,13 @@ namespace SmartSerial
             return Result;
         }
 
+        //Opens a folder or a web page as the system's shell does. Mono's shell execute opens neither, so there xdg-open is run.
+        public static void ShellOpen(string Target)
+        {
+            if (Type.GetType("Mono.Runtime") != null) System.Diagnostics.Process.Start("xdg-open", "\"" + Target + "\"");
+            else System.Diagnostics.Process.Start(Target);
+        }
+
         /// <summary>
         /// The main entry point for the application.
         /// </summary>

@@ -164,7 +164,7 @@ namespace SmartSerial
                 {
                     // Overwrites an existing file at the chosen path.
                     File.Copy(Program.SerialHistoryFile, fileInfo.FullName, true);
-                    Process.Start(fileInfo.DirectoryName!);
+                    Program.ShellOpen(fileInfo.DirectoryName!);
                     var msg = new XtraMessageBoxArgs
                     {
                         Caption = "Serial Data",
@@ -292,6 +292,7 @@ namespace SmartSerial
             if (command != null)
             {
                 SerialCommands.Remove(command);
+                RecentCommandsListBox.DataSource = SerialCommands = SerialCommands.ToList();
                 CommandTextBox.Text = "";
                 Program.SerializeDataToFile(SerialCommands, Program.SerialCommandsFile);
             }
@@ -319,7 +320,7 @@ namespace SmartSerial
             {
                 var fileInfo = new FileInfo(saveDialog.FileName);
                 Program.SerializeDataToFile(SerialCommands, saveDialog.FileName);
-                Process.Start(fileInfo.DirectoryName!);
+                Program.ShellOpen(fileInfo.DirectoryName!);
                 var msg = new XtraMessageBoxArgs
                 {
                     Caption = "Serial Commands",
@@ -381,7 +382,7 @@ namespace SmartSerial
                 {
                     var fileInfo = new FileInfo(saveDialog.FileName);
                     Program.SerializeDataToFile(Program.SerialConfiguration, saveDialog.FileName);
-                    Process.Start(fileInfo.DirectoryName!);
+                    Program.ShellOpen(fileInfo.DirectoryName!);
                     var msg = new XtraMessageBoxArgs
                     {
                         Caption = "Configuration",

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using DevExpress.XtraEditors;
 
 namespace SmartSerial.Forms
@@ -18,7 +17,7 @@ namespace SmartSerial.Forms
 
         private void HomePageHyperlink_Click(object sender, EventArgs e)
         {
-            Process.Start(Program.ProgramConfiguration.HomePage);
+            Program.ShellOpen(Program.ProgramConfiguration.HomePage);
         }
 
         //The help tooltips of the main window are shown only while this switch is on

@@ -159,6 +159,21 @@ namespace SmartSerial.Tests
             return text;
         }
 
+        /// <summary>Chooses a file in Mono's file dialog with this caption, as a user types its path and clicks Save or Open.</summary>
+        public static void ChooseFile(string caption, string path)
+        {
+            var dialog = WaitFor<Form>(x => x.Text == caption && x.Visible);
+            Thread.Sleep(500);
+            dialog.Invoke((Action) (() =>
+            {
+                dialog.Controls.OfType<ComboBox>().Last(x => x.GetType() == typeof(ComboBox)).Text = path;
+                dialog.Controls.OfType<Button>().Single(x => x.Text == "Save" || x.Text == "Open").PerformClick();
+            }));
+        }
+
+        /// <summary>Clicks an item of a control's context menu.</summary>
+        public void ClickMenuItem(string controlName, string itemName) => Post(() => Find<Control>(controlName).ContextMenuStrip.Items[itemName].PerformClick());
+
         public static string AllText(Control control) => control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(AllText));
 
         public void Close()

@@ -112,6 +112,29 @@ namespace SmartSerial.Tests
         }
 
         [Fact]
+        public void Job12_CtrlClickSavesTheSettingsToAFileNamedFromThem()
+        {
+            using (var appData = new AppDataFolder())
+            {
+                Program.SerializeDataToFile(new SerialConfiguration {BaudRate = 9600, DtrEnable = true, RtsEnable = false}, Program.SerialConfigurationFile);
+                using (var ui = Ui.Start())
+                {
+                    Ui.HoldKeys(Keys.Control);
+                    ui.Post(() => Ui.Raise(ui.Find<Control>("ConfigurationButton"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+                    var dialog = Ui.WaitFor<Form>(x => x.Text == "Save As" && x.Visible);
+                    Ui.HoldKeys(Keys.None);
+                    Ui.WaitUntil(() => (string) dialog.Invoke((Func<string>) (() => Ui.AllText(dialog))) is var text && text.Contains("9600-None-8-One-DTR"));
+
+                    var chosen = appData["Lab.SerialConfig"];
+                    Ui.ChooseFile("Save As", chosen);
+                    Assert.Contains("configuration was saved", Ui.ReadMessageBox("Configuration"));
+                    Assert.Equal(File.ReadAllText(Program.SerialConfigurationFile), File.ReadAllText(chosen));
+                    Assert.Empty(Ui.OpenForms<ConfigurationForm>());
+                }
+            }
+        }
+
+        [Fact]
         public void Job13_AboutShowsTheProgramAndItsHelpSwitchTurnsHelpOff()
         {
             using (new AppDataFolder())
