@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -120,7 +121,6 @@ namespace DevExpress.Utils
     public class ToolTipController
     {
         private readonly ConditionalWeakTable<Control, SuperToolTip> superTips = new ConditionalWeakTable<Control, SuperToolTip>();
-        private Form hintForm;
 
         public static ToolTipController DefaultController { get; } = new ToolTipController();
 
@@ -140,6 +140,8 @@ namespace DevExpress.Utils
             control.MouseHover += Control_MouseHover;
             control.MouseLeave -= Control_MouseLeave;
             control.MouseLeave += Control_MouseLeave;
+            control.MouseDown -= Control_MouseLeave;
+            control.MouseDown += Control_MouseLeave;
         }
 
         private void Control_MouseHover(object sender, EventArgs e)
@@ -153,10 +155,9 @@ namespace DevExpress.Utils
 
         private void Control_MouseLeave(object sender, EventArgs e) => HideHint();
 
-        private void HideHint()
+        private static void HideHint()
         {
-            hintForm?.Close();
-            hintForm = null;
+            foreach (var form in Application.OpenForms.OfType<HintForm>().ToList()) form.Close();
         }
 
         private void ShowHint(SuperToolTip superTip)
@@ -170,7 +171,7 @@ namespace DevExpress.Utils
                 panel.Controls.Add(label);
             }
 
-            hintForm = new HintForm
+            var hintForm = new HintForm
             {
                 Text = superTip.Items.Count > 0 ? PlainText(superTip.Items[0].Text) : "",
                 Location = Cursor.Position + new Size(16, 20)
