@@ -538,7 +538,7 @@ namespace SmartSerial
                 File.AppendAllText(Program.SerialHistoryFile, receivedData);
 
                 Console.WriteLine(receivedData); //For Debug
-                UpdateConnectionControls();
+                BeginInvoke((MethodInvoker) UpdateConnectionControls);
             }
             catch (Exception)
             {
