@@ -98,6 +98,8 @@ namespace LibUsbDotNet.DeviceNotify
 
         private void Poll()
         {
+            // Nothing is reported once the program's windows are gone, as a window's message loop would not.
+            if (!System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(x => x.IsHandleCreated)) return;
             var current = ReadNodes();
             var gone = nodes.Where(x => !current.Contains(x)).ToList();
             var added = current.Where(x => !nodes.Contains(x)).ToList();

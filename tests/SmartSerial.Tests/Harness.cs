@@ -86,7 +86,8 @@ namespace SmartSerial.Tests
         public Ui WaitForStartForm()
         {
             Form = WaitFor<StartForm>();
-            Invoke(() => { });
+            // Form_Load sets the program info link last of all.
+            WaitUntil(() => Invoke(() => Find<Control>("ProgramInfoHyperlink").Text != "Program Version"));
             return this;
         }
 
