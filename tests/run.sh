@@ -6,4 +6,4 @@ cd "$(dirname "$0")/.."
 dotnet build tests/SmartSerial.Tests -c Release
 gcc -shared -fPIC -o stubs/ptyioctl/libptyioctl.so stubs/ptyioctl/ptyioctl.c -ldl
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
-MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/ptyioctl/libptyioctl.so" mono "$runner" tests/SmartSerial.Tests/bin/Release/net48/SmartSerial.Tests.dll
+MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/ptyioctl/libptyioctl.so" timeout 1200 mono "$runner" tests/SmartSerial.Tests/bin/Release/net48/SmartSerial.Tests.dll

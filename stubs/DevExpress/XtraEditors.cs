@@ -112,7 +112,10 @@ namespace DevExpress.XtraEditors
         public MemoEdit()
         {
             Multiline = true;
-            ScrollBars = ScrollBars.Vertical;
+            // Mono's text box can fail with a NullReferenceException when it wraps a long line that
+            // is appended, so lines scroll sideways instead.
+            WordWrap = false;
+            ScrollBars = ScrollBars.Both;
         }
     }
 

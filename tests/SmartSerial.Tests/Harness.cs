@@ -104,6 +104,14 @@ namespace SmartSerial.Tests
             throw new TimeoutException("No " + typeof(T).Name + " opened");
         }
 
+        /// <summary>A modal form once it is shown and its modal loop runs.</summary>
+        public static T WaitForDialog<T>(Func<T, bool> match = null) where T : Form
+        {
+            var dialog = WaitFor<T>(x => x.Visible && (match == null || match(x)));
+            Thread.Sleep(500);
+            return dialog;
+        }
+
         public static T[] OpenForms<T>() where T : Form
         {
             try
@@ -128,7 +136,23 @@ namespace SmartSerial.Tests
 
         public T Invoke<T>(Func<T> func) => (T) Form.Invoke(func);
         public void Invoke(Action action) => Form.Invoke(action);
-        public void Post(Action action) => Form.BeginInvoke(action);
+        /// <summary>Runs an action on the UI thread without waiting; the event is set when it has returned.</summary>
+        public ManualResetEventSlim Post(Action action)
+        {
+            var done = new ManualResetEventSlim();
+            Form.BeginInvoke((Action) (() =>
+            {
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    done.Set();
+                }
+            }));
+            return done;
+        }
 
         public static T Find<T>(Control parent, string name) where T : Control => (T) parent.Controls.Find(name, true).Single();
         public T Find<T>(string name) where T : Control => Find<T>(Form, name);
@@ -163,8 +187,7 @@ namespace SmartSerial.Tests
         /// <summary>Chooses a file in Mono's file dialog with this caption, as a user types its path and clicks Save or Open.</summary>
         public static void ChooseFile(string caption, string path)
         {
-            var dialog = WaitFor<Form>(x => x.Text == caption && x.Visible);
-            Thread.Sleep(500);
+            var dialog = WaitForDialog<Form>(x => x.Text == caption);
             dialog.Invoke((Action) (() =>
             {
                 dialog.Controls.OfType<ComboBox>().Last(x => x.GetType() == typeof(ComboBox)).Text = path;
@@ -173,7 +196,7 @@ namespace SmartSerial.Tests
         }
 
         /// <summary>Clicks an item of a control's context menu.</summary>
-        public void ClickMenuItem(string controlName, string itemName) => Post(() => Find<Control>(controlName).ContextMenuStrip.Items[itemName].PerformClick());
+        public ManualResetEventSlim ClickMenuItem(string controlName, string itemName) => Post(() => Find<Control>(controlName).ContextMenuStrip.Items[itemName].PerformClick());
 
         public static string AllText(Control control) => control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(AllText));
 
@@ -181,6 +204,7 @@ namespace SmartSerial.Tests
         {
             if (!Form.IsDisposed) Invoke(() => Form.Close());
             Assert.True(thread.Join(TimeSpan.FromSeconds(20)), "The UI thread did not end: " + string.Join(", ", OpenForms<Form>().Select(x => x.Text)));
+            CollectGarbage();
         }
 
         public void Dispose()
@@ -188,6 +212,8 @@ namespace SmartSerial.Tests
             HoldKeys(Keys.None);
             try
             {
+                // A dialog that a failed test left open goes first.
+                if (Form != null && !Form.IsDisposed) Invoke(() => OpenForms<Form>().Where(x => x != Form).ToList().ForEach(x => x.Close()));
                 if (Form != null && !Form.IsDisposed) Invoke(() => Form.Close());
             }
             catch (Exception)
@@ -196,6 +222,14 @@ namespace SmartSerial.Tests
             }
 
             thread.Join(TimeSpan.FromSeconds(20));
+            CollectGarbage();
+        }
+
+        // The finalizers of the closed forms' drawing objects run now, not beside the next form's drawing.
+        private static void CollectGarbage()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 
@@ -210,6 +244,7 @@ namespace SmartSerial.Tests
         public SerialDevice(int number)
         {
             Name = "/dev/ttyUSB" + number;
+            if (File.Exists(Name)) throw new InvalidOperationException(Name + " is in use");
             socat = Process.Start(new ProcessStartInfo("socat", $"PTY,link={Name},raw,echo=0 EXEC:cat,pty,raw,echo=0") {UseShellExecute = false});
             Ui.WaitUntil(() => File.Exists(Name));
         }

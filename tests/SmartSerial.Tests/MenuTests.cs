@@ -23,11 +23,11 @@ namespace SmartSerial.Tests
                 using (var ui = Ui.Start())
                 {
                     ui.Invoke(() => ui.Find<ListBox>("RecentCommandsListBox").SelectedIndex = 1);
-                    ui.ClickMenuItem("RecentCommandsListBox", "DeleteStripMenuItem");
+                    ui.ClickMenuItem("RecentCommandsListBox", "DeleteStripMenuItem").Wait();
                     Assert.Equal(new[] {"AT", "ATZ"}, ui.HistoryList.Select(x => x.Text));
                     Assert.Equal(new[] {"AT", "ATZ"}, SavedCommands(Program.SerialCommandsFile).Select(x => x.Text));
 
-                    ui.ClickMenuItem("RecentCommandsListBox", "DeleteAllStripMenuItem");
+                    ui.ClickMenuItem("RecentCommandsListBox", "DeleteAllStripMenuItem").Wait();
                     Assert.Empty(ui.HistoryList);
                     Assert.Empty(SavedCommands(Program.SerialCommandsFile));
                 }
@@ -77,8 +77,8 @@ namespace SmartSerial.Tests
                 Assert.Contains("serial data was saved", Ui.ReadMessageBox("Serial Data"));
                 Assert.Equal(File.ReadAllText(appData["SerialHistory.txt"]), File.ReadAllText(exported));
 
-                ui.ClickMenuItem("SerialDataTextBox", "clearToolStripMenuItem");
-                Ui.WaitUntil(() => ui.DataWindow == "");
+                ui.ClickMenuItem("SerialDataTextBox", "clearToolStripMenuItem").Wait();
+                Assert.Equal("", ui.DataWindow);
                 Assert.False(File.Exists(appData["SerialHistory.txt"]));
             }
         }

@@ -157,8 +157,8 @@ namespace SmartSerial.Tests
         {
             using (new AppDataFolder())
             using (var ui = Ui.Start())
+            using (var device = new SerialDevice(40))
             {
-                var device = new SerialDevice(40);
                 Ui.WaitUntil(() => ui.Title.EndsWith("CONNECTED"));
                 Assert.Contains($"<Connected to {device.Name}>", ui.DataWindow);
                 Assert.Equal(device.Name, ui.Invoke(() => ui.Find<ComboBox>("SerialPortComboBox").Text));

@@ -88,8 +88,8 @@ namespace SmartSerial.Tests
             {
                 void Configure(string baudRate, string parity, string buttonName)
                 {
-                    ui.Post(() => Ui.Raise(ui.Find<Control>("ConfigurationButton"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-                    var form = Ui.WaitFor<ConfigurationForm>();
+                    var clicked = ui.Post(() => Ui.Raise(ui.Find<Control>("ConfigurationButton"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+                    var form = Ui.WaitForDialog<ConfigurationForm>();
                     form.Invoke((Action) (() =>
                     {
                         Ui.Find<Control>(form, "BaudRateComboBox").Text = baudRate;
@@ -97,7 +97,7 @@ namespace SmartSerial.Tests
                         Ui.Find<CheckBox>(form, "DtrEnableCheckBox").Checked = true;
                         Ui.Find<Button>(form, buttonName).PerformClick();
                     }));
-                    Ui.WaitUntil(() => !Ui.OpenForms<ConfigurationForm>().Any());
+                    Assert.True(clicked.Wait(TimeSpan.FromSeconds(20)));
                 }
 
                 Configure("9600", "Even", "OkButton");
@@ -120,14 +120,15 @@ namespace SmartSerial.Tests
                 using (var ui = Ui.Start())
                 {
                     Ui.HoldKeys(Keys.Control);
-                    ui.Post(() => Ui.Raise(ui.Find<Control>("ConfigurationButton"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-                    var dialog = Ui.WaitFor<Form>(x => x.Text == "Save As" && x.Visible);
+                    var clicked = ui.Post(() => Ui.Raise(ui.Find<Control>("ConfigurationButton"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+                    var dialog = Ui.WaitForDialog<Form>(x => x.Text == "Save As");
                     Ui.HoldKeys(Keys.None);
                     Ui.WaitUntil(() => (string) dialog.Invoke((Func<string>) (() => Ui.AllText(dialog))) is var text && text.Contains("9600-None-8-One-DTR"));
 
                     var chosen = appData["Lab.SerialConfig"];
                     Ui.ChooseFile("Save As", chosen);
                     Assert.Contains("configuration was saved", Ui.ReadMessageBox("Configuration"));
+                    Assert.True(clicked.Wait(TimeSpan.FromSeconds(20)));
                     Assert.Equal(File.ReadAllText(Program.SerialConfigurationFile), File.ReadAllText(chosen));
                     Assert.Empty(Ui.OpenForms<ConfigurationForm>());
                 }
@@ -140,8 +141,8 @@ namespace SmartSerial.Tests
             using (new AppDataFolder())
             using (var ui = Ui.Start())
             {
-                ui.Post(() => Ui.Raise(ui.Find<Control>("ProgramInfoHyperlink"), "OnClick", EventArgs.Empty));
-                var about = Ui.WaitFor<AboutForm>();
+                var clicked = ui.Post(() => Ui.Raise(ui.Find<Control>("ProgramInfoHyperlink"), "OnClick", EventArgs.Empty));
+                var about = Ui.WaitForDialog<AboutForm>();
                 var text = (string) about.Invoke((Func<string>) (() => Ui.AllText(about)));
                 Assert.Contains("SmartSerial 1.0.0", text);
                 Assert.Contains(Program.ProgramConfiguration.HomePage, text);
@@ -151,6 +152,7 @@ namespace SmartSerial.Tests
                     Ui.Find<CheckBox>(about, "ShowHelpCheckBox").Checked = false;
                     about.Close();
                 }));
+                Assert.True(clicked.Wait(TimeSpan.FromSeconds(20)));
                 Assert.False(Program.ProgramConfiguration.ShowHelp);
                 Assert.False(Program.DeserializeDataFromFile<ProgramConfiguration>(Program.ProgramConfigurationFile).ShowHelp);
             }
