@@ -135,7 +135,6 @@ namespace DevExpress.XtraLayout
                         Controls.Add(item.Caption);
                     }
 
-                    var captionSize = item.TextSize.Width + item.TextToControlDistance;
                     if (item.TextLocation == Locations.Top)
                     {
                         // At least one line of the caption's font, which may be larger here than the designer's.
@@ -145,8 +144,9 @@ namespace DevExpress.XtraLayout
                     }
                     else
                     {
+                        var captionWidth = item.TextSize.Width + item.TextToControlDistance;
                         item.Caption.Bounds = new Rectangle(bounds.X, bounds.Y, item.TextSize.Width, bounds.Height);
-                        bounds = new Rectangle(bounds.X + captionSize, bounds.Y, bounds.Width - captionSize, bounds.Height);
+                        bounds = new Rectangle(bounds.X + captionWidth, bounds.Y, bounds.Width - captionWidth, bounds.Height);
                     }
                 }
 

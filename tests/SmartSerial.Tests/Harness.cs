@@ -91,17 +91,11 @@ namespace SmartSerial.Tests
             return this;
         }
 
-        public static T WaitFor<T>(Func<T, bool> match = null, int seconds = 20) where T : Form
+        public static T WaitFor<T>(Func<T, bool> match = null) where T : Form
         {
-            var stopwatch = Stopwatch.StartNew();
-            while (stopwatch.Elapsed.TotalSeconds < seconds)
-            {
-                var form = OpenForms<T>().FirstOrDefault(x => x.IsHandleCreated && (match == null || match(x)));
-                if (form != null) return form;
-                Thread.Sleep(50);
-            }
-
-            throw new TimeoutException("No " + typeof(T).Name + " opened");
+            T form = null;
+            WaitUntil(() => (form = OpenForms<T>().FirstOrDefault(x => x.IsHandleCreated && (match == null || match(x)))) != null, 20, "No " + typeof(T).Name + " opened");
+            return form;
         }
 
         /// <summary>A modal form once it is shown and its modal loop runs.</summary>
@@ -124,12 +118,12 @@ namespace SmartSerial.Tests
             }
         }
 
-        public static void WaitUntil(Func<bool> condition, int seconds = 20)
+        public static void WaitUntil(Func<bool> condition, int seconds = 20, string failure = "The condition never held")
         {
             var stopwatch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (stopwatch.Elapsed.TotalSeconds > seconds) throw new TimeoutException("The condition never held");
+                if (stopwatch.Elapsed.TotalSeconds > seconds) throw new TimeoutException(failure);
                 Thread.Sleep(50);
             }
         }
@@ -200,19 +194,23 @@ namespace SmartSerial.Tests
 
         public static string AllText(Control control) => control.Text + "\n" + string.Join("\n", control.Controls.Cast<Control>().Select(AllText));
 
-        public void Close()
-        {
-            if (!Form.IsDisposed) Invoke(() => Form.Close());
-            Assert.True(thread.Join(TimeSpan.FromSeconds(20)), "The UI thread did not end: " + string.Join(", ", OpenForms<Form>().Select(x => x.Text)));
-            CollectGarbage();
-        }
+        public void Close() => Assert.True(Ended(), "The UI thread did not end: " + string.Join(", ", OpenForms<Form>().Select(x => x.Text)));
 
         public void Dispose()
         {
             HoldKeys(Keys.None);
+            Ended();
+        }
+
+        /// <summary>
+        /// Closes the form, and first any dialog that a failed test left open; then waits for the UI
+        /// thread, and lets the finalizers of the closed forms' drawing objects run now, not beside the
+        /// next form's drawing.
+        /// </summary>
+        private bool Ended()
+        {
             try
             {
-                // A dialog that a failed test left open goes first.
                 if (Form != null && !Form.IsDisposed) Invoke(() => OpenForms<Form>().Where(x => x != Form).ToList().ForEach(x => x.Close()));
                 if (Form != null && !Form.IsDisposed) Invoke(() => Form.Close());
             }
@@ -221,15 +219,10 @@ namespace SmartSerial.Tests
                 // Already closed.
             }
 
-            thread.Join(TimeSpan.FromSeconds(20));
-            CollectGarbage();
-        }
-
-        // The finalizers of the closed forms' drawing objects run now, not beside the next form's drawing.
-        private static void CollectGarbage()
-        {
+            var ended = thread.Join(TimeSpan.FromSeconds(20));
             GC.Collect();
             GC.WaitForPendingFinalizers();
+            return ended;
         }
     }
 
