@@ -150,7 +150,7 @@ namespace DevExpress.Utils
             var args = new ToolTipControllerGetActiveObjectInfoEventArgs(new ToolTipControlInfo(control, GetSuperTip(control)));
             GetActiveObjectInfo?.Invoke(this, args);
             HideHint();
-            if (args.Info?.SuperTip != null) ShowHint(args.Info.SuperTip);
+            if (args.Info?.SuperTip != null) ShowHint(args.Info.SuperTip, control.FindForm());
         }
 
         private void Control_MouseLeave(object sender, EventArgs e) => HideHint();
@@ -160,7 +160,7 @@ namespace DevExpress.Utils
             foreach (var form in Application.OpenForms.OfType<HintForm>().ToList()) form.Close();
         }
 
-        private void ShowHint(SuperToolTip superTip)
+        private void ShowHint(SuperToolTip superTip, Form owner)
         {
             var panel = new FlowLayoutPanel {FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(4)};
             foreach (var item in superTip.Items)
@@ -177,7 +177,11 @@ namespace DevExpress.Utils
                 Location = Cursor.Position + new Size(16, 20)
             };
             hintForm.Controls.Add(panel);
+            var activeControl = owner?.ActiveControl;
             hintForm.Show();
+            // Mono does not honour ShowWithoutActivation: the hovered control's form takes the keyboard back.
+            owner?.Activate();
+            activeControl?.Focus();
         }
 
         // Only the markup tags that the tips use are left out: a text such as "<CTRL+CLICK>" stays.

@@ -209,7 +209,7 @@ namespace DevExpress.XtraEditors
                 form.MinimizeBox = form.MaximizeBox = form.ShowInTaskbar = false;
                 form.AutoSize = true;
                 form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-                var panel = new FlowLayoutPanel {FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(12)};
+                var panel = new FlowLayoutPanel {FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, Padding = new Padding(12)};
                 panel.Controls.Add(new Label {Text = args.Text, AutoSize = true, MaximumSize = new Size(400, 0)});
                 var buttons = (args.Buttons ?? new[] {DialogResult.OK}).Select(result => new Button {Text = result.ToString(), DialogResult = result, AutoSize = true}).ToList();
                 var buttonPanel = new FlowLayoutPanel {AutoSize = true, Anchor = AnchorStyles.Right};
@@ -304,7 +304,12 @@ namespace DevExpress.XtraEditors.Repository
         public ContextMenuStrip ContextMenuStrip
         {
             get => owner.ContextMenuStrip;
-            set => owner.ContextMenuStrip = value;
+            set
+            {
+                // Mono's text box shows its own edit menu unless ContextMenu has been set to null.
+                owner.ContextMenu = null;
+                owner.ContextMenuStrip = value;
+            }
         }
 
         public void BeginInit()
