@@ -146,7 +146,9 @@ namespace SmartSerial.Tests
                 Ui.HoldKeys(Keys.Control);
                 ClickItem(1);
                 Ui.HoldKeys(Keys.None);
-                Assert.EndsWith("<Sent 'ATI'>\r\n", ui.DataWindow.Replace("AT\r\r\n", ""));
+                // The device's echoes may come between the log lines at any point.
+                var dataWindow = ui.DataWindow;
+                Assert.Contains("<Sent 'ATI'>", dataWindow.Substring(dataWindow.IndexOf("<Sent 'AT+CRLF'>")));
                 Assert.Equal("ATI", ui.HistoryList.First().DisplayText);
                 Assert.Equal("", ui.Invoke(() => ui.Find<TextBox>("CommandTextBox").Text));
             }
