@@ -123,7 +123,15 @@ namespace SmartSerial
             //and create a default one.
             if (Alphaleonis.Win32.Filesystem.File.Exists(ProgramConfigurationFile))
             {
-                ProgramConfiguration = (ProgramConfiguration)DeserializeDataFromFile<ProgramConfiguration>(ProgramConfigurationFile, false);
+                //A program config that cannot be read is replaced by a default one, as a missing one is
+                try
+                {
+                    ProgramConfiguration = (ProgramConfiguration)DeserializeDataFromFile<ProgramConfiguration>(ProgramConfigurationFile, false);
+                }
+                catch (Exception)
+                {
+                    CreateDefaultProgramConfiguration();
+                }
             }
             else
             {

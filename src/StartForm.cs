@@ -261,7 +261,25 @@ namespace SmartSerial
             {
 
                 var fileInfo = new FileInfo(openFileDialog.FileName);
-                var importedSerialHistoryList = Program.DeserializeDataFromFile<List<SerialCommand>>(fileInfo.FullName);
+                List<SerialCommand> importedSerialHistoryList;
+                try
+                {
+                    importedSerialHistoryList = Program.DeserializeDataFromFile<List<SerialCommand>>(fileInfo.FullName);
+                }
+                catch (Exception exception)
+                {
+                    // A file that cannot be read leaves the list as it is.
+                    Console.WriteLine(exception);
+                    var msg = new XtraMessageBoxArgs
+                    {
+                        Caption = "Oops...",
+                        Text = "The command list file you used cannot be read successfully.",
+                        Buttons = new DialogResult[] {DialogResult.OK},
+                        AutoCloseOptions = {Delay = 5000, ShowTimerOnDefaultButton = true}
+                    };
+                    XtraMessageBox.Show(msg);
+                    return;
+                }
                 foreach (var command in importedSerialHistoryList)
                 {
                     // Imported entries are matched by DisplayText. A match keeps its own text and
@@ -446,18 +464,18 @@ namespace SmartSerial
             //Detect removed devices
             if (e.EventType == EventType.DeviceRemoveComplete)
             {
-                serialPort?.Dispose();
                 RefreshPortList();
                 // RefreshPortList clears IsAvailable on every known port and sets it again only
                 // for names the system still reports. For example, with COM3 and COM4 known and
                 // only COM3 reported, COM4 stays false and lands in this list.
                 var removedPorts = portList.Where(x => x.IsAvailable == false).ToList();
-                // Connection state and the selection are touched only when the selected port is
-                // one of those removed. Removing any other port only updates the list.
+                // The open port, connection state and the selection are touched only when the
+                // selected port is one of those removed. Removing any other port only updates the list.
                 if (removedPorts.Count(x => x.Name == selectedPort) > 0)
                 {
                     if (isConnected)
                     {
+                        serialPort?.Dispose();
                         isConnected = false;
                         UpdateSerialDataText($@"
 <Disconnected from {selectedPort}>
@@ -531,11 +549,9 @@ namespace SmartSerial
                 // Every LF becomes CRLF so the box breaks lines. Input that already ends in CRLF
                 // gains an extra CR, so "OK\r\n" becomes "OK\r\r\n".
                 receivedData = receivedData.Replace("\n", "\r\n");
-                // DataReceived is raised on a worker thread, so the box is updated through
-                // BeginInvoke on the UI thread. The history file gets the same converted text.
+                // DataReceived is raised on a worker thread, so the box and the history file are
+                // updated through BeginInvoke on the UI thread, in step with its own messages.
                 BeginInvoke(receivedDataDelegate, receivedData);
-
-                File.AppendAllText(Program.SerialHistoryFile, receivedData);
 
                 Console.WriteLine(receivedData); //For Debug
                 BeginInvoke((MethodInvoker) UpdateConnectionControls);
@@ -654,16 +670,16 @@ namespace SmartSerial
         }
 
         /// <summary>
-        /// The command is stamped with the current time before sending. It joins the history only
-        /// if Write does not throw, but the "Sent" line has already been logged by then.
+        /// The command is stamped with the current time before sending. It is logged as sent and
+        /// joins the history only if Write does not throw; else the failure is logged.
         /// </summary>
         private void SendCommand(SerialCommand command)
         {
             command.Time = DateTime.Now;
             try
             {
-                UpdateSerialDataText($"\r\n<Sent '{command.DisplayText}'>\r\n");
                 serialPort.Write(command.Text + command.Termination);
+                UpdateSerialDataText($"\r\n<Sent '{command.DisplayText}'>\r\n");
                 // History keeps one entry per DisplayText. Resending replaces the old entry, so
                 // its new time moves it to the top.
                 var existingCommand = SerialCommands.FirstOrDefault(x => x.DisplayText == command.DisplayText);
@@ -675,14 +691,17 @@ namespace SmartSerial
                 RecentCommandsListBox.DataSource = SerialCommands;
                 UpdateConnectionControls();
             }
-            catch (Exception)
+            catch (Exception exception)
             {
-                // ignored
+                var errorMessage = "Failed to send:\r\n" + exception.Message + "\r\n\r\nStack Trace:\r\n" + exception.StackTrace + "\r\n";
+                Console.WriteLine(errorMessage);
+                UpdateSerialDataText(errorMessage);
             }
         }
 
         private void DisplayReceivedData(string serialData)
         {
+            File.AppendAllText(Program.SerialHistoryFile, serialData);
             SerialDataTextBox.MaskBox.AppendText(serialData);
         }
 

@@ -56,6 +56,13 @@ namespace SmartSerial.Tests
                     Assert.Equal(new[] {"ATI", "AT", "ATZ"}, ui.HistoryList.Select(x => x.Text));
                     Assert.Equal(new[] {"ATI", "AT", "ATZ"}, SavedCommands(appData["Default.SerialCommands"]).Select(x => x.Text));
 
+                    var notAList = appData["Broken.SerialCommands"];
+                    File.WriteAllText(notAList, "not a list of commands");
+                    ui.ClickMenuItem("RecentCommandsListBox", "ImportStripMenuItem");
+                    Ui.ChooseFile("Open", notAList);
+                    Assert.Contains("cannot be read", Ui.ReadMessageBox("Oops..."));
+                    Assert.Equal(new[] {"ATI", "AT", "ATZ"}, ui.HistoryList.Select(x => x.Text));
+
                     ui.ClickMenuItem("RecentCommandsListBox", "openListToolStripMenuItem");
                     Ui.ChooseFile("Open", exported);
                     Ui.WaitUntil(() => ui.HistoryList.Length == 2);

@@ -24,6 +24,11 @@ namespace SmartSerial.Tests
                     Assert.Equal("TorvaNexDark", UserLookAndFeel.Default.SkinName);
                     Assert.Contains("Program started", ui.DataWindow);
                 }
+
+                File.WriteAllText(appData["Program.config"], "");
+                Ui.Main().WaitForStartForm().Close();
+                var written = Program.DeserializeDataFromFile<ProgramConfiguration>(Program.ProgramConfigurationFile);
+                Assert.Equal(written.GetCurrentFileVersion(), written.FileVersion);
             }
         }
 

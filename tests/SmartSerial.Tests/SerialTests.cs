@@ -101,6 +101,16 @@ namespace SmartSerial.Tests
 
                 Ui.WaitUntil(() => ui.DataWindow.EndsWith("<Sent 'AT+CRLF'>\r\nAT\r\r\n"));
                 Ui.WaitUntil(() => File.ReadAllText(appData["SerialHistory.txt"]).EndsWith("AT\r\r\n"));
+
+                // An echo that comes while the window is still busy is kept in the file where the window shows it.
+                ui.Invoke(() =>
+                {
+                    Type(ui, "ATI", Keys.Enter);
+                    System.Threading.Thread.Sleep(500);
+                    Type(ui, "ATZ", Keys.Enter);
+                });
+                Ui.WaitUntil(() => ui.DataWindow.EndsWith("ATZ\r\r\n"));
+                Assert.Equal(File.ReadAllText(appData["SerialHistory.txt"]), ui.DataWindow);
             }
         }
 
@@ -151,6 +161,16 @@ namespace SmartSerial.Tests
                 Assert.Contains("<Sent 'ATI'>", dataWindow.Substring(dataWindow.IndexOf("<Sent 'AT+CRLF'>")));
                 Assert.Equal("ATI", ui.HistoryList.First().DisplayText);
                 Assert.Equal("", ui.Invoke(() => ui.Find<TextBox>("CommandTextBox").Text));
+
+                // Disconnected, Ctrl+click sends nothing and says so.
+                ClickConnect(ui);
+                Ui.HoldKeys(Keys.Control);
+                ClickItem(0);
+                Ui.HoldKeys(Keys.None);
+                dataWindow = ui.DataWindow;
+                var afterDisconnect = dataWindow.Substring(dataWindow.IndexOf("<Disconnected from"));
+                Assert.DoesNotContain("<Sent", afterDisconnect);
+                Assert.Contains("Failed to send:", afterDisconnect);
             }
         }
 
@@ -164,6 +184,13 @@ namespace SmartSerial.Tests
                 Ui.WaitUntil(() => ui.Title.EndsWith("CONNECTED"));
                 Assert.Contains($"<Connected to {device.Name}>", ui.DataWindow);
                 Assert.Equal(device.Name, ui.Invoke(() => ui.Find<ComboBox>("SerialPortComboBox").Text));
+
+                // Another device that comes and goes leaves the connection open.
+                using (var other = new SerialDevice(41)) Ui.WaitUntil(() => ui.DataWindow.Contains("<" + other.Name + " available>"));
+                Ui.WaitUntil(() => ui.DataWindow.Contains("<" + "/dev/ttyUSB41 removed>"));
+                Assert.EndsWith("CONNECTED", ui.Title);
+                Type(ui, "AT", Keys.Enter);
+                Ui.WaitUntil(() => ui.DataWindow.EndsWith("<Sent 'AT+CRLF'>\r\nAT\r\r\n"));
 
                 device.Dispose();
                 Ui.WaitUntil(() => ui.DataWindow.Contains($"<{device.Name} removed>"));
