@@ -28,6 +28,7 @@ namespace SmartSerial
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             DevExpress.Utils.SuperToolTip superToolTip1 = new DevExpress.Utils.SuperToolTip();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem1 = new DevExpress.Utils.ToolTipTitleItem();
             DevExpress.Utils.ToolTipItem toolTipItem1 = new DevExpress.Utils.ToolTipItem();
@@ -53,7 +54,7 @@ namespace SmartSerial
             this.StartFormlayoutControl1ConvertedLayout = new DevExpress.XtraLayout.LayoutControl();
             this.ProgramInfoHyperlink = new DevExpress.XtraEditors.HyperlinkLabelControl();
             this.RecentCommandsListBox = new DevExpress.XtraEditors.ListBoxControl();
-            this.CommandHistoryContextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
+            this.CommandHistoryContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.DeleteStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.DeleteAllStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ExportListStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -64,7 +65,7 @@ namespace SmartSerial
             this.ConnectButton = new DevExpress.XtraEditors.SimpleButton();
             this.SerialPortComboBox = new DevExpress.XtraEditors.ComboBoxEdit();
             this.SerialDataTextBox = new DevExpress.XtraEditors.MemoEdit();
-            this.SerialDataContextMenuStrip = new System.Windows.Forms.ContextMenuStrip();
+            this.SerialDataContextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.clearToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -75,13 +76,13 @@ namespace SmartSerial
             this.layoutControlItem6 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem8 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem4 = new DevExpress.XtraLayout.LayoutControlItem();
-            this.NoDelayTimer = new System.Windows.Forms.Timer();
+            this.NoDelayTimer = new System.Windows.Forms.Timer(this.components);
             this.StartFormBehaviourManager = new DevExpress.Utils.Behaviors.BehaviorManager();
             this.SaveFileDialog = new DevExpress.XtraEditors.XtraSaveFileDialog();
             this.FormToolTipController = new DevExpress.Utils.DefaultToolTipController();
             this.skinRegistration1 = new SmartSerial.SkinRegistration();
             this.OpenFileDialog = new DevExpress.XtraEditors.XtraOpenFileDialog();
-            this.serialCommandBindingSource = new System.Windows.Forms.BindingSource();
+            this.serialCommandBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem3 = new DevExpress.XtraLayout.LayoutControlItem();
             ((System.ComponentModel.ISupportInitialize)(this.StartFormlayoutControl1ConvertedLayout)).BeginInit();

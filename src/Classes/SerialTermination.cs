@@ -6,7 +6,7 @@ namespace SmartSerial.Classes
     public class SerialTermination
     {
         public const string None = "";
-        public const string Lf = "\r";
+        public const string Lf = "\n";
         public const string CrLf = "\r\n";
     }
 }
