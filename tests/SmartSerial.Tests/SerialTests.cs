@@ -186,8 +186,13 @@ namespace SmartSerial.Tests
                 Assert.Equal(device.Name, ui.Invoke(() => ui.Find<ComboBox>("SerialPortComboBox").Text));
 
                 // Another device that comes and goes leaves the connection open.
-                using (var other = new SerialDevice(41)) Ui.WaitUntil(() => ui.DataWindow.Contains("<" + other.Name + " available>"));
-                Ui.WaitUntil(() => ui.DataWindow.Contains("<" + "/dev/ttyUSB41 removed>"));
+                using (var other = new SerialDevice(41))
+                {
+                    Ui.WaitUntil(() => ui.DataWindow.Contains($"<{other.Name} available>"));
+                    other.Dispose();
+                    Ui.WaitUntil(() => ui.DataWindow.Contains($"<{other.Name} removed>"));
+                }
+
                 Assert.EndsWith("CONNECTED", ui.Title);
                 Type(ui, "AT", Keys.Enter);
                 Ui.WaitUntil(() => ui.DataWindow.EndsWith("<Sent 'AT+CRLF'>\r\nAT\r\r\n"));
