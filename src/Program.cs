@@ -42,8 +42,6 @@ namespace SmartSerial
         {
             try
             {
-                Type objectType = ObjectToSerialize.GetType();
-
                 System.Xml.Serialization.XmlSerializer mySerializer = new System.Xml.Serialization.XmlSerializer(ObjectToSerialize.GetType());
 
                 if (UseEncryption)
@@ -63,12 +61,12 @@ namespace SmartSerial
                 }
                 else
                 {
-                    System.IO.FileStream myStreamReader = new System.IO.FileStream(FilePath, System.IO.FileMode.Create);                    
-                    System.Xml.XmlWriter myXmlWriter = new System.Xml.XmlTextWriter(myStreamReader, System.Text.Encoding.Unicode);
+                    System.IO.FileStream myFileStream = new System.IO.FileStream(FilePath, System.IO.FileMode.Create);                    
+                    System.Xml.XmlWriter myXmlWriter = new System.Xml.XmlTextWriter(myFileStream, System.Text.Encoding.Unicode);
 
                     mySerializer.Serialize(myXmlWriter, ObjectToSerialize);
                     myXmlWriter.Close();
-                    myStreamReader.Close();
+                    myFileStream.Close();
                 }
             }
             catch (Exception)
@@ -126,7 +124,7 @@ namespace SmartSerial
                 //A program config that cannot be read is replaced by a default one, as a missing one is
                 try
                 {
-                    ProgramConfiguration = (ProgramConfiguration)DeserializeDataFromFile<ProgramConfiguration>(ProgramConfigurationFile, false);
+                    ProgramConfiguration = DeserializeDataFromFile<ProgramConfiguration>(ProgramConfigurationFile, false);
                 }
                 catch (Exception)
                 {

@@ -75,7 +75,6 @@ namespace SmartSerial.Classes
 
         public SerialConfiguration()
         {
-            this.BaudRate = BaudRate;
         }
     }
 }
