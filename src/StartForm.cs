@@ -542,10 +542,10 @@ namespace SmartSerial
         {
             try
             {
-                var comMessageReceived = (SafeSerialPort) sender;
+                var receivingPort = (SafeSerialPort) sender;
                 // ReadExisting returns whatever is buffered, so one call can hold part of a line
                 // or several lines.
-                receivedData = comMessageReceived.ReadExisting();
+                receivedData = receivingPort.ReadExisting();
                 // Every LF becomes CRLF so the box breaks lines. Input that already ends in CRLF
                 // gains an extra CR, so "OK\r\n" becomes "OK\r\r\n".
                 receivedData = receivedData.Replace("\n", "\r\n");
@@ -572,7 +572,7 @@ namespace SmartSerial
                 // list box is bound to this exact list in this order.
                 var command = SerialCommands[index];
                 //CTRL+Click - Populate and Send Command
-                if (e.Button == MouseButtons.Left && ((int)ModifierKeys & (int)Keys.Control) == (int)Keys.Control)
+                if (e.Button == MouseButtons.Left && (ModifierKeys & Keys.Control) == Keys.Control)
                 {
                     SendCommand(command);
                     CommandTextBox.Text = "";
